@@ -44,7 +44,7 @@ namespace Verse
 
     public static class LongEventHandler
     {
-        public static Action finished;
+        static Action finished;
 
         public static void ExecuteWhenFinished(Action action)
         {
